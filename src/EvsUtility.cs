@@ -1,3 +1,4 @@
+using ManifestBuilder.Constants;
 using ManifestBuilder.Models;
 using System;
 using System.Linq;
@@ -56,7 +57,7 @@ namespace ManifestBuilder
         public static decimal CalculateDimensionalWeightInPounds(decimal totalDimensions)
         {
             // Always rounds up: 1800 / 166 = 10.84, giving 11.
-            return Math.Ceiling(totalDimensions / 166M);
+            return Math.Ceiling(totalDimensions / DimensionalWeightConstants.DimensionalWeightDivisor);
         }
 
         public static string FormatExtraServiceFee(decimal fee)
@@ -69,7 +70,7 @@ namespace ManifestBuilder
             return value.Length == 6 ? value : "000000";
         }
 
-        public static bool ShouldUseDimensionalRectangularRateIndicator(decimal totalDimensions, decimal packageWeightInPounds, decimal divisor = 1728M)
+        public static bool ShouldUseDimensionalRectangularRateIndicator(decimal totalDimensions, decimal packageWeightInPounds, decimal divisor = DimensionalWeightConstants.OneCubicFootAsInches)
         {
             var dimensionalWeightInPounds = CalculateDimensionalWeightInPounds(totalDimensions);
             // Both conditions must hold. With 1800 and 5 lb, 11 > 5 and 1800 > 1728, so this
