@@ -32,20 +32,20 @@ namespace ManifestBuilder
         {
             var yearCode = "750";
             var shipperFileIndicatorCode = "93";
-            var sequenceGrowValue = String.Empty;
+            var paddedSerialNumber = String.Empty;
 
             if (mailerid.Length == 6)
             {
-                sequenceGrowValue = serialNumber.ToString().PadLeft(10, '0').Substring(0,10);
+                paddedSerialNumber = serialNumber.ToString().PadLeft(10, '0').Substring(0,10);
             }
             else if (mailerid.Length == 9)
             {
                 // A serial longer than seven digits keeps only its first seven.
-                sequenceGrowValue = serialNumber.ToString().PadLeft(7, '0').Substring(0, 7);
+                paddedSerialNumber = serialNumber.ToString().PadLeft(7, '0').Substring(0, 7);
                 shipperFileIndicatorCode = "92";
             }
 
-            return $"{shipperFileIndicatorCode}{yearCode}{mailerid}{sequenceGrowValue}{GetCheckDigit(shipperFileIndicatorCode + yearCode + mailerid + sequenceGrowValue)}";
+            return $"{shipperFileIndicatorCode}{yearCode}{mailerid}{paddedSerialNumber}{GetCheckDigit(shipperFileIndicatorCode + yearCode + mailerid + paddedSerialNumber)}";
         }
 
         public static string FormatDecimalToStringWithPaddedZeros(decimal decimalToFormat, string desiredFormat)
